@@ -1,0 +1,31 @@
+using NHibernate;
+using NHibernate.Cfg;
+
+namespace NhibernateSample1 {
+    /// <summary>
+    /// The session factory is built once, in the static constructor, and shared by every session
+    /// opened here.
+    /// </summary>
+    public sealed class NHibernateHelper {
+        private static readonly ISessionFactory sessionFactory;
+
+        static NHibernateHelper() {
+            sessionFactory = new Configuration().Configure(
+                @"E:\my project\nhibernate study\simle 1\NHibernateStudy1\NhibernateSample1\hibernate.cfg.xml").BuildSessionFactory();
+        }
+
+        /// <summary>
+        /// Opens a new session on each call; the caller owns it and must close it.
+        /// </summary>
+        public static ISession GetCurrentSession() {
+            ISession s = sessionFactory.OpenSession();
+            return s;
+        }
+
+        public static void CloseSessionFactory() {
+            if (sessionFactory != null) {
+                sessionFactory.Close();
+            }
+        }
+    }
+}
