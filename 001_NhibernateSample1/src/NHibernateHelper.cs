@@ -10,8 +10,7 @@ namespace NhibernateSample1 {
         private static readonly ISessionFactory sessionFactory;
 
         static NHibernateHelper() {
-            sessionFactory = new Configuration().Configure(
-                @"E:\my project\nhibernate study\simle 1\NHibernateStudy1\NhibernateSample1\hibernate.cfg.xml").BuildSessionFactory();
+            sessionFactory = new Configuration().Configure().BuildSessionFactory();
         }
 
         /// <summary>

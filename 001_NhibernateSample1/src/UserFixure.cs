@@ -17,7 +17,7 @@ namespace NhibernateSample1 {
             try {
                 // Configuration is loaded again because SchemaExport needs the Configuration
                 // object, not the factory.
-                Configuration cfg = new NHibernate.Cfg.Configuration().Configure(@"E:\my project\nhibernate study\simle 1\NHibernateStudy1\NhibernateSample1\hibernate.cfg.xml");
+                Configuration cfg = new NHibernate.Cfg.Configuration().Configure();
 
                 session = NHibernateHelper.GetCurrentSession();
                 ITransaction t = session.BeginTransaction();

@@ -51,8 +51,6 @@ namespace TestProject1
         public void TestMethod4()
         {
             UserFixure fixure = new UserFixure();
-            // Runs on the same uid; if TestMethod4 runs before TestMethod5, Query may find no rows
-            // and fail.
             Assert.IsTrue(fixure.Delete(uid));
         }
         /// <summary>
@@ -62,7 +60,17 @@ namespace TestProject1
         public void TestMethod5()
         {
             UserFixure fixure = new UserFixure();
+            fixure.Add();
             Assert.IsTrue(fixure.Query().Count>0);
+        }
+        /// <summary>
+        /// 测试删除不存在的对象
+        /// </summary>
+        [TestMethod]
+        public void TestMethod6()
+        {
+            UserFixure fixure = new UserFixure();
+            Assert.IsFalse(fixure.Delete(-1));
         }
     }
 }
