@@ -31,9 +31,10 @@ namespace NhibernateSample1 {
             } catch (Exception e) {
                 throw e;
             } finally {
-                // If opening the session threw, session still holds any earlier value or null, and
-                // this line then fails.
-                session.Close();
+                // Closed only while open, so an error from opening it is thrown as it is.
+                if (session != null && session.IsOpen) {
+                    session.Close();
+                }
             }
         }
 
@@ -56,7 +57,9 @@ namespace NhibernateSample1 {
             } catch (Exception e) {
                 throw e;
             } finally {
-                session.Close();
+                if (session != null && session.IsOpen) {
+                    session.Close();
+                }
             }
         }
 
@@ -85,7 +88,9 @@ namespace NhibernateSample1 {
             } catch (Exception e) {
                 throw e;
             } finally {
-                session.Close();
+                if (session != null && session.IsOpen) {
+                    session.Close();
+                }
             }
         }
 
@@ -111,7 +116,9 @@ namespace NhibernateSample1 {
             } catch (Exception e) {
                 throw e;
             } finally {
-                session.Close();
+                if (session != null && session.IsOpen) {
+                    session.Close();
+                }
             }
         }
 
@@ -129,7 +136,9 @@ namespace NhibernateSample1 {
             } catch (Exception e) {
                 throw e;
             } finally {
-                session.Close();
+                if (session != null && session.IsOpen) {
+                    session.Close();
+                }
             }
         }
     }

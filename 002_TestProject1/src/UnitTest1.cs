@@ -7,8 +7,8 @@ namespace TestProject1
     public class UnitTest1
     {
         /// <summary>
-        /// Shared across test methods so Update and Delete act on the id Add stored; it stays 0 if
-        /// TestMethod2 has not run first in the same process, as MSTest makes no promise on order.
+        /// Shared across test methods; Update and Delete each add their own row first, as MSTest
+        /// makes no promise on order.
         /// </summary>
         static int uid;
         public UnitTest1()
@@ -41,7 +41,7 @@ namespace TestProject1
         public void TestMethod3()
         {
             UserFixure fixure = new UserFixure();
-            // Depends on uid set by TestMethod2.
+            uid = fixure.Add();
             Assert.IsTrue(fixure.Update(uid));
         }
         /// <summary>
@@ -51,6 +51,7 @@ namespace TestProject1
         public void TestMethod4()
         {
             UserFixure fixure = new UserFixure();
+            uid = fixure.Add();
             Assert.IsTrue(fixure.Delete(uid));
         }
         /// <summary>
