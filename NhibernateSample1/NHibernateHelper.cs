@@ -17,8 +17,7 @@ namespace NhibernateSample1 {
         /// Opens a new session on each call; the caller owns it and must close it.
         /// </summary>
         public static ISession GetCurrentSession() {
-            ISession s = sessionFactory.OpenSession();
-            return s;
+            return sessionFactory.OpenSession();
         }
 
         public static void CloseSessionFactory() {

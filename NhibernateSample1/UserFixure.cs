@@ -17,12 +17,12 @@ namespace NhibernateSample1 {
             try {
                 // Configuration is loaded again because SchemaExport needs the Configuration
                 // object, not the factory.
-                Configuration cfg = new NHibernate.Cfg.Configuration().Configure();
+                Configuration cfg = new Configuration().Configure();
 
                 session = NHibernateHelper.GetCurrentSession();
                 ITransaction t = session.BeginTransaction();
 
-                new NHibernate.Tool.hbm2ddl.SchemaExport(cfg).Create(true, true);
+                new SchemaExport(cfg).Create(true, true);
 
                 t.Commit();
 
@@ -71,7 +71,7 @@ namespace NhibernateSample1 {
 
                 // Load can return a proxy without hitting the database, so a missing row surfaces
                 // as an exception on first access rather than as null.
-                User user = session.Load(typeof(NhibernateSample1.User), uid) as User;
+                User user = session.Load(typeof(User), uid) as User;
                 if (user != null) {
                     user.Name = "updatedName";
                     session.SaveOrUpdate(user);
@@ -79,7 +79,7 @@ namespace NhibernateSample1 {
 
                     // Same session, so this returns the cached instance and does not re-read the
                     // row.
-                    user = session.Load(typeof(NhibernateSample1.User), uid) as User;
+                    user = session.Load(typeof(User), uid) as User;
                     if (user.Name == "updatedName") {
                         return true;
                     }
@@ -101,12 +101,12 @@ namespace NhibernateSample1 {
                 ITransaction t = session.BeginTransaction();
 
                 // Get returns null for a missing row, so the null check applies here.
-                User user = session.Get(typeof(NhibernateSample1.User), uid) as User;
+                User user = session.Get(typeof(User), uid) as User;
                 if (user != null) {
                     session.Delete(user);
                     t.Commit();
 
-                    user = session.Get(typeof(NhibernateSample1.User), uid) as User;
+                    user = session.Get(typeof(User), uid) as User;
                     if (user == null) {
                         return true;
                     }
